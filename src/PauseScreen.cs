@@ -9,8 +9,7 @@ public class PauseScreen : GUIItemsManager {
 
 	public override void OnSelectedEvent(GUIItems item)
 	{
-		// This screen reacts only while its state is not Settled.
-		if(meState != eGUI_ITEMS_MANAGER_STATE.Settled)
+		if(meState == eGUI_ITEMS_MANAGER_STATE.Settled)
 		{
 			if(item.name == "Resume")
 			{
