@@ -47,8 +47,10 @@ public static class Levels {
 			rooms._alreadySelect_Image = Art("already_selected");
 			rooms._room1_guiTexture = GameObject.Find("Enter_Room1").GetComponent<GUITexture>();
 			rooms._room2_guiTexture = GameObject.Find("Enter_Room2").GetComponent<GUITexture>();
+			rooms._room3_guiTexture = GameObject.Find("Enter_Room3").GetComponent<GUITexture>();
 			rooms._room1_ButtonManager = rooms._room1_guiTexture.GetComponent<GUIItemButton>();
 			rooms._room2_ButtonManager = rooms._room2_guiTexture.GetComponent<GUIItemButton>();
+			rooms._room3_ButtonManager = rooms._room3_guiTexture.GetComponent<GUIItemButton>();
 			screens._currentScreen = rooms.gameObject;
 			screens._screens = new[] { Prefab(Make("Supplies")) };
 			return;

@@ -70,6 +70,12 @@ public class RoomsScreen : GUIItemsManager {
 			_room2_ButtonManager._texHoverState = _select_HoverImage;
 			_room2_ButtonManager._texSelectedState = _select_HoverImage;
 			_room2_ButtonManager._texDisabledState = _select_HoverImage;
+			
+			_room3_guiTexture.texture = _select_Image;
+			_room3_ButtonManager._texNormalState = _select_Image;
+			_room3_ButtonManager._texHoverState = _select_HoverImage;
+			_room3_ButtonManager._texSelectedState = _select_HoverImage;
+			_room3_ButtonManager._texDisabledState = _select_HoverImage;
 		}
 		
 		else if(PlayerPrefs.GetInt("Room_Selected") == 2){
@@ -84,10 +90,21 @@ public class RoomsScreen : GUIItemsManager {
 			_room1_ButtonManager._texHoverState = _select_HoverImage;
 			_room1_ButtonManager._texSelectedState = _select_HoverImage;
 			_room1_ButtonManager._texDisabledState = _select_HoverImage;
+			
+			_room3_guiTexture.texture = _select_Image;
+			_room3_ButtonManager._texNormalState = _select_Image;
+			_room3_ButtonManager._texHoverState = _select_HoverImage;
+			_room3_ButtonManager._texSelectedState = _select_HoverImage;
+			_room3_ButtonManager._texDisabledState = _select_HoverImage;
 		}
 		
 		else if(PlayerPrefs.GetInt("Room_Selected") == 3){
-			// For room 3, only the room 1 and room 2 buttons are reset to the selectable look.
+			_room3_guiTexture.texture = _alreadySelect_Image;
+			_room3_ButtonManager._texNormalState = _alreadySelect_Image;
+			_room3_ButtonManager._texHoverState = _alreadySelect_Image;
+			_room3_ButtonManager._texSelectedState = _alreadySelect_Image;
+			_room3_ButtonManager._texDisabledState = _alreadySelect_Image;
+			
 			_room1_guiTexture.texture = _select_Image;
 			_room1_ButtonManager._texNormalState = _select_Image;
 			_room1_ButtonManager._texHoverState = _select_HoverImage;

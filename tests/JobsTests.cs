@@ -76,10 +76,12 @@ public class JobsTests {
 	[Fact]
 	public void ChosenRoomShowsSelectedLook() {
 		Levels.Build(1);
-		Tap("Enter_Room2");
+		Tap("Enter_Room3");
+		Assert.Equal("already_selected", Texture("Enter_Room3"));
+		Engine.Tap("Enter_Room2");
 		Assert.Equal(2, PlayerPrefs.GetInt("Room_Selected"));
 		Assert.Equal("already_selected", Texture("Enter_Room2"));
-		Assert.Equal("select", Texture("Enter_Room1"));
+		Assert.Equal("select", Texture("Enter_Room3"));
 		Engine.Tap("Theme_1");
 		Assert.Equal("already_selected", Texture("Enter_Room1"));
 		Assert.Equal("select", Texture("Enter_Room2"));
