@@ -23,18 +23,18 @@ public class SetStars : MonoBehaviour {
 		// The stage is 0-based here, but the key uses stage+1. For example, stage 0 on object
 		// "Level_1" reads "Stage_1Level_1_stars". The stored count must not exceed _stars.Length,
 		// or the loop indexes past the array.
-		int _getActiveStarAmount = PlayerPrefs.GetInt("Stage_" + (stage+1).ToString() + this.gameObject.name + "_stars");
+		int activeStarAmount = PlayerPrefs.GetInt("Stage_" + (stage+1).ToString() + this.gameObject.name + "_stars");
 		
-		for(int i=0 ; i < _getActiveStarAmount; i++)
+		for(int i=0 ; i < activeStarAmount; i++)
 		{
 			_stars[i].texture = _enableStar;
 		}
 		
 		// This greys the stars above the earned count. The three-star layout is assumed: indices 0
 		// to 2 are always touched.
-		if(_getActiveStarAmount == 0){_stars[0].texture = _disableStar;_stars[1].texture = _disableStar;_stars[2].texture = _disableStar;}
-		else if(_getActiveStarAmount == 1){_stars[1].texture = _disableStar;_stars[2].texture = _disableStar;}
-		else if(_getActiveStarAmount == 2){_stars[2].texture = _disableStar;}
+		if(activeStarAmount == 0){_stars[0].texture = _disableStar;_stars[1].texture = _disableStar;_stars[2].texture = _disableStar;}
+		else if(activeStarAmount == 1){_stars[1].texture = _disableStar;_stars[2].texture = _disableStar;}
+		else if(activeStarAmount == 2){_stars[2].texture = _disableStar;}
 		// The lock overlay is refreshed on the same stage as the stars.
 		SetLock(stage);
 	}
